@@ -10,7 +10,7 @@ namespace Sample {
     
     internal partial class BasicEffect : global::Microsoft.Xna.Framework.Graphics.Effect {
         
-        private static byte[] effectCode;
+        private static byte[] effectCode = global::Microsoft.Xna.Framework.Graphics.Effect.CompileEffectFromFile(typeof(BasicEffect).Assembly.GetManifestResourceStream("BasicEffect.fx"), null, null, CompilerOptions.None, TargetPlatform.Windows).GetEffectCode();
                         
         private EffectParameter _basicTexture;
         

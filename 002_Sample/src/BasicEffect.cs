@@ -23,7 +23,9 @@ public partial class BasicEffect : Effect {
 	/// Shared by every instance and passed to the base constructor; it must hold compiled effect
 	/// code before any instance is built.
 	/// </summary>
-	private static byte[] effectCode; 
+	private static byte[] effectCode = Effect.CompileEffectFromFile(
+		typeof(BasicEffect).Assembly.GetManifestResourceStream("BasicEffect.fx"),
+		null, null, CompilerOptions.None, TargetPlatform.Windows).GetEffectCode();
 
 	EffectParameter _basicTexture;
 	EffectParameter _FogEnabled;
