@@ -92,7 +92,11 @@ namespace Microsoft.Xna.Framework.Graphics
         }
     }
 
-    public class EffectPool { }
+    /// <summary>Holds the parameters that the effects built on it declare <c>shared</c>, one for each name.</summary>
+    public class EffectPool
+    {
+        internal readonly Dictionary<string, EffectParameter> Parameters = new Dictionary<string, EffectParameter>();
+    }
 
     public class Effect
     {
@@ -122,7 +126,10 @@ namespace Microsoft.Xna.Framework.Graphics
                 Type type;
                 if (!declaration.Success || !ParameterTypes.TryGetValue(declaration.Groups[2].Value, out type)) continue;
                 string name = declaration.Groups[3].Value;
-                Parameters.Add(name, new EffectParameter(type));
+                EffectParameter parameter;
+                if (pool == null || !declaration.Groups[1].Success) parameter = new EffectParameter(type);
+                else if (!pool.Parameters.TryGetValue(name, out parameter)) pool.Parameters[name] = parameter = new EffectParameter(type);
+                Parameters.Add(name, parameter);
             }
         }
 

@@ -129,4 +129,24 @@ public class BasicEffectTests
             ("dirLight2SpecularColor", effect.DirLight2SpecularColor),
             ("World", effect.World), ("View", effect.View), ("Projection", effect.Projection));
     }
+
+    [Fact]
+    public void EffectsOnOnePoolShareTheCameraButNotTheWorld()
+    {
+        var pool = new EffectPool();
+        var effect001 = new BasicEffect001(device, pool);
+        var effect002 = new BasicEffect002(device, pool);
+        effect001.View = M(1);
+        effect002.Projection = M(2);
+        effect001.World = M(3);
+        Assert.Equal(M(1), effect002.View);
+        Assert.Equal(M(2), effect001.Projection);
+        Assert.Equal(default(Matrix), effect002.World);
+
+        var alone001 = new BasicEffect001(device);
+        var alone002 = new BasicEffect002(device);
+        alone001.View = M(4);
+        Assert.Equal(default(Matrix), alone002.View);
+        Assert.Equal(M(1), effect002.View);
+    }
 }

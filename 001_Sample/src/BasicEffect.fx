@@ -1,4 +1,5 @@
 // The effect that both parts' BasicEffect wrap: each property sets the parameter of its own name.
+// The camera that a whole frame shares is declared shared: effects built on one EffectPool hold it once.
 
 texture basicTexture;
 sampler basicSampler = sampler_state
@@ -14,7 +15,7 @@ float FogStart;
 float FogEnd;
 float3 FogColor;
 
-float3 EyePosition;
+shared float3 EyePosition;
 
 float3 DiffuseColor;
 float Alpha;
@@ -37,8 +38,8 @@ float3 dirLight2DiffuseColor;
 float3 dirLight2SpecularColor;
 
 float4x4 World;
-float4x4 View;
-float4x4 Projection;
+shared float4x4 View;
+shared float4x4 Projection;
 
 struct VertexShaderInput
 {
