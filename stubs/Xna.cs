@@ -182,20 +182,14 @@ namespace Microsoft.Xna.Framework.Graphics
             return (T)value;
         }
 
-        private void Set<T>(T newValue)
-        {
-            if (type != typeof(T)) throw new InvalidCastException("The parameter is not of type " + typeof(T).Name + ".");
-            value = newValue;
-        }
-
         public Texture2D GetValueTexture2D() { return Get<Texture2D>(); }
         public float GetValueSingle() { return Get<float>(); }
         public Vector3 GetValueVector3() { return Get<Vector3>(); }
         public Matrix GetValueMatrix() { return Get<Matrix>(); }
 
-        public void SetValue(Texture2D value) { Set(value); }
-        public void SetValue(float value) { Set(value); }
-        public void SetValue(Vector3 value) { Set(value); }
-        public void SetValue(Matrix value) { Set(value); }
+        public void SetValue(Texture2D value) { this.value = value; }
+        public void SetValue(float value) { this.value = value; }
+        public void SetValue(Vector3 value) { this.value = value; }
+        public void SetValue(Matrix value) { this.value = value; }
     }
 }
